@@ -13,7 +13,7 @@ namespace LanleNix
 	{
 		static private LoginResponseLoginResult DoLogin(string email, SecureString password)
 		{
-			LanleNix.DSCredential.CredentialClient api = new LanleNix.DSCredential.CredentialClient();
+			LanleNix.CredentialClient api = new LanleNix.CredentialClient();
 			api.Url = APIItems.CredentialUrl;
             api.Timeout = 20000;
 			string username = String.Format("[{0}]{1}", APIItems.IntegratorKey, email);
