@@ -16,7 +16,7 @@ namespace LanleNix
         private static string[] supportedExt =
         {
             "as", "asl", "asp", "doc", "docm", "docx", "dot", "dotm", "dotx", "htm", "html", "pdf", "pdx", "rtf", "txt", "wpd", "wps", "wpt",
-            "csv", "et", "ett", "xls", "xslm", "xlsx", "xlt",
+            "csv", "et", "ett", "xls", "xlsm", "xlsx", "xlt",
             "bmp", "cdr", "dcx", "gif", "ico", "jpg", "jpeg", "pct", "pic", "png", "rgb", "sam", "tga", "tif", "tiff", "wpg", "html", "htm",
             "dps", "dpt", "pot", "potx", "pps", "ppt", "pptm", "pptx", "rtf",
             "dwg", "dxf", "emz", "svg", "svgz", "vdx", "vsd", "vss", "vst"

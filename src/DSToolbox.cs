@@ -262,7 +262,7 @@ namespace LanleNix
             // attachment or document name such as "..\x.pdf" cannot write or delete files
             // elsewhere. The trailing separator stops "DocuSignIt2" from matching a base of
             // "DocuSignIt".
-            string basePath = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(Path.Combine(basePath, fileName));
             if (!fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("File name resolves outside the working folder: " + fileName);
