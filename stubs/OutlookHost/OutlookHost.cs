@@ -10,6 +10,7 @@
 // --inline attaches a file marked inline with a content id.
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Outlook;
 using LanleNix;
@@ -64,6 +65,8 @@ namespace OutlookHost
             app.Explorer.Selection.Items.Add(message);
 
             Application.EnableVisualStyles();
+            // As Outlook does, an error in the add-in's button is shown, and the host goes on.
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { MessageBox.Show(e.Exception.Message, "Add-in error"); };
             Form window = new Form { Text = "Inbox - Outlook (stand-in)", Width = 900, Height = 500 };
             TextBox view = new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, Text = Describe(message) };
             AddinModule addin = new AddinModule();
