@@ -6,15 +6,24 @@ namespace LanleNix
 {
     /// <summary>
     /// Tells that a newer version is available. AsyncCheckForUpdate only constructs it, on a
-    /// worker thread, so the constructor shows it. Download opens the download location.
+    /// worker thread, so the constructor hands it to the ribbon's thread, where its window is built
+    /// and shown: a form built on that worker thread stalls the service calls that follow.
+    /// Download opens the download location.
     /// </summary>
-    public class UpdatePrompt : DSMessageBox
+    public class UpdatePrompt
     {
-        public UpdatePrompt() : base("A newer version of the add-in is available.", "Update Available", "")
+        public UpdatePrompt()
         {
-            AddButton("Close", DialogResult.Cancel);
-            AddButton("Download", DialogResult.OK).Click += delegate { Process.Start(DSToolbox.serverurl); };
-            ShowDialog();
+            DSToolbox.myAddin.Ribbon.BeginInvoke(new MethodInvoker(delegate { new Window().ShowDialog(); }));
+        }
+
+        private class Window : DSMessageBox
+        {
+            public Window() : base("A newer version of the add-in is available.", "Update Available", "")
+            {
+                AddButton("Close", DialogResult.Cancel);
+                AddButton("Download", DialogResult.OK).Click += delegate { Process.Start(DSToolbox.serverurl); };
+            }
         }
     }
 }

@@ -72,7 +72,8 @@ namespace OutlookHost
             AddinModule addin = new AddinModule();
             window.Controls.Add(view);
             window.Controls.Add(addin.Ribbon);
-            addin.Start(app);
+            // The add-in starts once the ribbon's window is up, so it can hand work to its thread.
+            window.Load += delegate { addin.Start(app); };
             Application.Run(window);
         }
 

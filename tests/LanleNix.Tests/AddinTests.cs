@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
@@ -26,32 +26,57 @@ namespace LanleNix.Tests
         }
 
         [Fact]
-        public void UpdatePromptAppearsOnlyForANewerVersion()
+        public void UpdatePromptAppearsOnlyForANewerVersionAndServiceCallsAnswerAfterIt()
         {
             Harness.Reset();
+            // As in the host: the ribbon stands on a window of this thread when the add-in starts.
+            AddinModule addin = new AddinModule();
+            Form window = new Form();
+            window.Controls.Add(addin.Ribbon);
+            window.Show();
             Version v = typeof(DSToolbox).Assembly.GetName().Version;
-            Assert.True(UpdatePromptShownFor(string.Format("{0}.{1}.{2}.{3}", v.Major, v.Minor, v.Build, v.Revision + 1)));
-            Assert.False(UpdatePromptShownFor(v.ToString()));
-            // Compared part by part: an older major version loses whatever follows it.
-            Assert.False(UpdatePromptShownFor(string.Format("{0}.{1}.{2}.{3}", v.Major - 1, v.Minor + 9, v.Build + 9, v.Revision + 9)));
-        }
-
-        // Runs the check that CheckForUpdate starts in the background, here, against a version file
-        // served by the stand-in service.
-        private static bool UpdatePromptShownFor(string version)
-        {
             string download = Directory.CreateDirectory(Path.Combine(Harness.Folder, "download")).FullName;
-            File.WriteAllText(Path.Combine(download, "ink4olver.txt"), version);
             string shipped = Harness.Service.DownloadFolder;
+            TextWriter console = Console.Out;
+            StringWriter log = new StringWriter();
             Harness.Service.DownloadFolder = download;
+            Console.SetOut(TextWriter.Synchronized(log));
+            // Serves the version, runs the check and waits until it has read and deleted its copy.
+            string copy = Path.Combine(Environment.GetEnvironmentVariable("HOMEDRIVE") + Environment.GetEnvironmentVariable("HOMEPATH"), "ink4olver.txt");
+            Action<string, Action> check = (version, run) =>
+            {
+                File.WriteAllText(Path.Combine(download, "ink4olver.txt"), version);
+                int served = Regex.Matches(log.ToString(), "ink4olver").Count;
+                run();
+                Harness.Pump(() => Regex.Matches(log.ToString(), "ink4olver").Count > served && !File.Exists(copy));
+            };
             try
             {
-                MethodInfo check = typeof(DSToolbox).GetMethod("AsyncCheckForUpdate", BindingFlags.NonPublic | BindingFlags.Static);
-                return Harness.Run(() => check.Invoke(null, null)).Any(d => d.StartsWith("Update Available: A newer version"));
+                bool closed = false;
+                // Compared part by part: an older major version loses whatever follows it, and the
+                // same version is no update; only the newer one, checked last, prompts.
+                Assert.Equal(new[] { "Update Available: A newer version of the add-in is available." }, Harness.Run(() =>
+                {
+                    check(string.Format("{0}.{1}.{2}.{3}", v.Major - 1, v.Minor + 9, v.Build + 9, v.Revision + 9), () => addin.Start(Harness.App));
+                    check(v.ToString(), DSToolbox.CheckForUpdate);
+                    check(string.Format("{0}.{1}.{2}.{3}", v.Major, v.Minor, v.Build, v.Revision + 1), DSToolbox.CheckForUpdate);
+                }, () => closed, Harness.All(Harness.Press("Close"), form => closed = true)));
             }
             finally
             {
+                Console.SetOut(console);
                 Harness.Service.DownloadFolder = shipped;
+            }
+
+            // Then service calls from the ribbon's thread answer: Sign In with a remembered sign-in,
+            // and Sign Out, a few times, as the stall came after up to four calls.
+            ToolStripItem button = addin.Ribbon.Items[1];
+            for (int i = 0; i < 5; i++)
+            {
+                UserManager.SaveUserInfo("bob@example.com", "Bob Jones", "bob-pass", Harness.FindMember("bob@example.com").UserId, "2001");
+                Harness.Run(button.PerformClick, Harness.Press("OK"));
+                Assert.Equal("Sign Out", button.Text);
+                Harness.Run(button.PerformClick, Harness.Press("Yes"));
             }
         }
 
