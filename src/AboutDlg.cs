@@ -1,15 +1,18 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace LanleNix
 {
     /// <summary>
-    /// The add-in's name and version, read from its assembly.
+    /// The add-in's name and version, read from its assembly. DSToolbox shows it modeless, where
+    /// the OK button's DialogResult closes nothing, so OK closes it.
     /// </summary>
     public class AboutDlg : DSMessageBox
     {
         public AboutDlg() : base(Description(), "About")
         {
+            ((Button)AcceptButton).Click += delegate { Close(); };
         }
 
         private static string Description()

@@ -110,6 +110,8 @@ namespace LanleNix.Tests
             DSToolbox.About();
             Form about = Application.OpenForms.OfType<AboutDlg>().Single();
             Assert.Equal("LanleNix\nVersion 1.0.0", Harness.Controls<Label>(about).First().Text);
+            Harness.Press("OK")(about);
+            Assert.Empty(Application.OpenForms.OfType<AboutDlg>());
         }
     }
 }
