@@ -18,7 +18,8 @@ namespace LanleNix
 
         public AddinModule()
         {
-            AddButton("Sign Attachments", DSToolbox.SignAttachments);
+            // Sign Attachments may sign in through its welcome dialog; the ribbon follows.
+            AddButton("Sign Attachments", delegate { DSToolbox.SignAttachments(); ToggleSignInOut(); });
             signInOut = AddButton("Sign In", SignInOrOut);
             console = AddButton("Console", DSToolbox.ShowConsole);
             mySignatures = AddButton("My Signatures", DSToolbox.ShowMySignatures);

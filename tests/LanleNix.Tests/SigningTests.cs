@@ -31,18 +31,26 @@ namespace LanleNix.Tests
         public void SignAttachmentsSendsThePickedSupportedFilesAndOpensTheSigningWindow()
         {
             Harness.Reset();
-            Harness.SignInAs("alice@example.com", "alice-pass", "1002");
             string subject = "Sign " + Guid.NewGuid();
             Harness.Select(subject, "a.pdf", "[logo.png]", "b.zip", "c.xlsm", "d.txt");
 
-            List<string> dialogs = Harness.Run(DSToolbox.SignAttachments, () => DSToolbox.consoleDlg != null, form =>
-            {
-                CheckedListBox files = Harness.Controls<CheckedListBox>(form).Single();
-                Assert.Equal(new[] { "a.pdf", "b.zip", "c.xlsm", "d.txt" }, files.Items.Cast<string>());
-                files.SetItemChecked(3, false);
-                Harness.Press("OK")(form);
-            });
-            Assert.StartsWith("Warning: The following file(s) could not be uploaded for signing. The file format(s) are not supported:\n    b.zip\n", dialogs[1]);
+            // Signed out: the ribbon's button signs in through the welcome dialog and its account picker.
+            List<string> dialogs = Harness.Run(Harness.Addin.Ribbon.Items[0].PerformClick, () => DSToolbox.consoleDlg != null,
+                Harness.Password("alice-pass", "Sign In"),
+                form =>
+                {
+                    ((SelectAccount)form).listBoxAccounts.SelectedIndex = 1;
+                    Harness.Press("OK")(form);
+                },
+                form =>
+                {
+                    CheckedListBox files = Harness.Controls<CheckedListBox>(form).Single();
+                    Assert.Equal(new[] { "a.pdf", "b.zip", "c.xlsm", "d.txt" }, files.Items.Cast<string>());
+                    files.SetItemChecked(3, false);
+                    Harness.Press("OK")(form);
+                });
+            Assert.StartsWith("Warning: The following file(s) could not be uploaded for signing. The file format(s) are not supported:\n    b.zip\n", dialogs[3]);
+            Assert.Equal("Sign Out", Harness.SignInOutButton);
 
             Envelope envelope = Harness.Service.Envelopes.Values.Single(e => e.Subject == subject);
             Assert.Equal(new[] { "1 a.pdf", "2 c.xlsm" }, envelope.Documents.Select(d => d.Id + " " + d.Name));
