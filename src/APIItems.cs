@@ -168,7 +168,7 @@ namespace LanleNix
 
         /// <summary>
         /// Every SOAP request is forced to POST through the system proxy with the user's default
-        /// credentials. The auth header is added after the request stream has been opened.
+        /// credentials. The auth header is added before the request stream is opened.
         /// </summary>
         protected override WebRequest GetWebRequest(Uri uri)
         {
@@ -177,8 +177,8 @@ namespace LanleNix
             request.ContentType = "application/x-www-form-urlencoded";
             request.Proxy = WebRequest.GetSystemWebProxy();
             request.Proxy.Credentials = System.Net.CredentialCache.DefaultCredentials;
-            request.GetRequestStream();
             if (_credsheader != null) request.Headers.Add("X-DocuSign-Authentication", _credsheader);
+            request.GetRequestStream();
             return request;
         }
     }
@@ -198,8 +198,8 @@ namespace LanleNix
             request.ContentType = "application/x-www-form-urlencoded";
             request.Proxy = WebRequest.GetSystemWebProxy();
             request.Proxy.Credentials = System.Net.CredentialCache.DefaultCredentials;
-            request.GetRequestStream();
             if (_credsheader != null) request.Headers.Add("X-DocuSign-Authentication", _credsheader);
+            request.GetRequestStream();
             return request;
         }
     }
@@ -218,8 +218,8 @@ namespace LanleNix
             request.ContentType = "application/x-www-form-urlencoded";
             request.Proxy = WebRequest.GetSystemWebProxy();
             request.Proxy.Credentials = System.Net.CredentialCache.DefaultCredentials;
-            request.GetRequestStream();
             if (_credsheader != null) request.Headers.Add("X-DocuSign-Authentication", _credsheader);
+            request.GetRequestStream();
             return request;
         }
     }
