@@ -348,8 +348,14 @@ namespace LanleNix
                 foreach (Attachment att in item.Attachments)
                 {
                     // PR_ATTACH_CONTENT_ID; a non-empty value marks the attachment as embedded in
-                    // the body.
-                    string contentId = (string)att.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001F");
+                    // the body. Outlook raises an error for an attachment that has none.
+                    string contentId = null;
+                    try
+                    {
+                        contentId = (string)att.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001F");
+                    }
+                    catch (System.Runtime.InteropServices.COMException)
+                    { }
 
                     bool isInline = ((contentId != null) && (contentId.Length > 0)); // Remove inline attachments
                     string filename = att.FileName.ToLower();

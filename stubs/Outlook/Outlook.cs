@@ -125,10 +125,13 @@ namespace Microsoft.Office.Interop.Outlook
     {
         private Dictionary<string, object> properties = new Dictionary<string, object>();
 
+        // As in Outlook, a property the item doesn't hold raises a COM error rather than giving null.
         public object GetProperty(string schemaName)
         {
             object value;
-            return properties.TryGetValue(schemaName, out value) ? value : null;
+            if (!properties.TryGetValue(schemaName, out value))
+                throw new System.Runtime.InteropServices.COMException("The property \"" + schemaName + "\" is unknown or cannot be found.");
+            return value;
         }
 
         public void SetProperty(string schemaName, object value) { properties[schemaName] = value; }

@@ -82,8 +82,15 @@ namespace OutlookHost
             string text = string.Format("From: {0} <{1}>\r\nSubject: {2}\r\n", message.SenderName, message.SenderEmailAddress, message.Subject);
             foreach (Attachment attachment in message.Attachments)
                 text += string.Format("Attachment: {0} ({1} bytes){2}\r\n", attachment.FileName, attachment.Data.Length,
-                    attachment.PropertyAccessor.GetProperty(contentIdProperty) != null ? ", inline" : "");
+                    Inline(attachment) ? ", inline" : "");
             return text;
+        }
+
+        // As in Outlook, an attachment without a content id raises a COM error when asked for one.
+        private static bool Inline(Attachment attachment)
+        {
+            try { return attachment.PropertyAccessor.GetProperty(contentIdProperty) != null; }
+            catch (System.Runtime.InteropServices.COMException) { return false; }
         }
     }
 }
