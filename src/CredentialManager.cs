@@ -46,16 +46,18 @@ namespace LanleNix
 					// than one account exists. Otherwise index 0 is used.
 					if (!chooseFirstAccount && result.Accounts.Length > 1)
 					{
-						SelectAccount selAcct = new SelectAccount();
-						for (int i=0; i<result.Accounts.Length; i++)
-							selAcct.listBoxAccounts.Items.Add(result.Accounts[i].UserName + " (" + result.Accounts[i].AccountName+ ")");
-						selAcct.listBoxAccounts.SelectedIndex = 0;
-						// Cancelling returns an empty error string with empty name and ids, so
-						// callers cannot tell a cancel from success by the error string alone.
-						if (selAcct.ShowDialog() == DialogResult.OK)
-							accountIdx = selAcct.listBoxAccounts.SelectedIndex;
-						else
-							return errStr;
+						using (SelectAccount selAcct = new SelectAccount())
+						{
+							for (int i=0; i<result.Accounts.Length; i++)
+								selAcct.listBoxAccounts.Items.Add(result.Accounts[i].UserName + " (" + result.Accounts[i].AccountName+ ")");
+							selAcct.listBoxAccounts.SelectedIndex = 0;
+							// Cancelling returns an empty error string with empty name and ids, so
+							// callers cannot tell a cancel from success by the error string alone.
+							if (selAcct.ShowDialog() == DialogResult.OK)
+								accountIdx = selAcct.listBoxAccounts.SelectedIndex;
+							else
+								return errStr;
+						}
 					}
 					name = result.Accounts[accountIdx].UserName;
 					accountId = result.Accounts[accountIdx].AccountID;
