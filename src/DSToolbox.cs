@@ -73,13 +73,13 @@ namespace LanleNix
 
             if (UserManager.RememberingUserInfo())
             {
-                if (UserManager.GetUserInfo(out pass, out email, out userid, out name, out accid))
-                    token = APIManager.GetAuthToken(email, pass, name, userid, out err);
+                if (UserManager.GetUserInfo(out email, out name, out userid, out pass, out accid))
+                    err = APIManager.GetAuthToken(name, email, pass, userid, out token);
             }
 
-            // A non-empty auth token counts as success; a failed lookup or remembered-info check
-            // leaves token empty, so the result is false.
-            return token.Length > 0;
+            // An error from the token request counts as pending; without a complete remembered
+            // sign-in err stays empty, so the result is false.
+            return err.Length > 0;
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace LanleNix
         static void InitCallback( IAsyncResult result ) {
             DelegateInit del = (DelegateInit)result.AsyncState;
             try {
-                // The async result is stored as accountPending, so a remembered user who gets a
-                // token is treated as pending and not signed in.
+                // The async result is stored as accountPending, so a remembered user whose token
+                // request fails is treated as pending and not signed in.
                 accountPending = del.EndInvoke( result );
                 // Signed in only when credentials are remembered and the account is not pending;
                 // this runs on the worker thread's callback, not the UI thread.
@@ -272,14 +272,12 @@ namespace LanleNix
         public static bool IsAccountPending(string name, string email, string password, string userId)
         {
             string err;
-            string token = "";
+            string token;
 
-            // The arguments are passed in the order name, email, password, userId; AsyncInit
-            // passes email, pass, name, userid for the same call.
-            token = APIManager.GetAuthToken(name, email, password, userId, out err);
-            // Sets the shared accountPending flag as a side effect: a non-empty token means
-            // pending.
-            accountPending = token.Length > 0;
+            err = APIManager.GetAuthToken(name, email, password, userId, out token);
+            // Sets the shared accountPending flag as a side effect: an error from the token
+            // request means pending.
+            accountPending = err.Length > 0;
 
             return accountPending;
 
