@@ -177,23 +177,23 @@ namespace LanleNix
                 assertion.AuthenticationInstant = System.DateTime.Now;
                 assertion.AuthenticationMethod = RequestRecipientTokenAuthenticationAssertionAuthenticationMethod.Email;
                 assertion.SecurityDomain = "Outlook";
-                RequestRecipientTokenClientURLs cuRls = new RequestRecipientTokenClientURLs();
+                RequestRecipientTokenClientURLs clientUrls = new RequestRecipientTokenClientURLs();
 
                 string base_url = "https://www.docusign.net";
                 if (api.Url.ToLower().Contains("localhost")) base_url = "http://localhost";
-                cuRls.OnSigningComplete = base_url + "/Member/PatrWindows/PleaseWait.html?OnSigningComplete";
-                cuRls.OnViewingComplete = base_url + "/Member/PatrWindows/PleaseWait.html?OnViewingComplete";
-                cuRls.OnAccessCodeFailed = base_url + "/Member/PatrWindows/PleaseWait.html?OnAccessCodeFailed";
-                cuRls.OnDecline = base_url + "/Member/PatrWindows/PleaseWait.html?OnDecline";
-                cuRls.OnException = base_url + "/Member/PatrWindows/PleaseWait.html?OnException";
-                cuRls.OnFaxPending = base_url + "/Member/PatrWindows/PleaseWait.html?OnFaxPending";
-                cuRls.OnIdCheckFailed = base_url + "/Member/PatrWindows/PleaseWait.html?OnIdCheckFailed";
-                cuRls.OnTTLExpired = base_url + "/Member/PatrWindows/PleaseWait.html?OnTTLExpired";
-                cuRls.OnSessionTimeout = base_url + "/Member/PatrWindows/PleaseWait.html?OnSessionTimeout";
-                cuRls.OnCancel = base_url + "/Member/PatrWindows/PleaseWait.html?OnCancel";
+                clientUrls.OnSigningComplete = base_url + "/Member/PatrWindows/PleaseWait.html?OnSigningComplete";
+                clientUrls.OnViewingComplete = base_url + "/Member/PatrWindows/PleaseWait.html?OnViewingComplete";
+                clientUrls.OnAccessCodeFailed = base_url + "/Member/PatrWindows/PleaseWait.html?OnAccessCodeFailed";
+                clientUrls.OnDecline = base_url + "/Member/PatrWindows/PleaseWait.html?OnDecline";
+                clientUrls.OnException = base_url + "/Member/PatrWindows/PleaseWait.html?OnException";
+                clientUrls.OnFaxPending = base_url + "/Member/PatrWindows/PleaseWait.html?OnFaxPending";
+                clientUrls.OnIdCheckFailed = base_url + "/Member/PatrWindows/PleaseWait.html?OnIdCheckFailed";
+                clientUrls.OnTTLExpired = base_url + "/Member/PatrWindows/PleaseWait.html?OnTTLExpired";
+                clientUrls.OnSessionTimeout = base_url + "/Member/PatrWindows/PleaseWait.html?OnSessionTimeout";
+                clientUrls.OnCancel = base_url + "/Member/PatrWindows/PleaseWait.html?OnCancel";
                 // The empty second argument is passed as-is, and the signer is matched by name and
                 // email.
-                url = api.RequestRecipientToken(envelopeId, "", name, email, assertion, cuRls);
+                url = api.RequestRecipientToken(envelopeId, "", name, email, assertion, clientUrls);
             }
             catch (System.SystemException E)
             {
