@@ -126,8 +126,8 @@ namespace LanleNix
                 Version procVer = assemblyName.Version;
 
                 if (fullPath != null) {
-                    string procVerString = File.ReadAllText( fullPath );
-                    string[] sArray = procVerString.Split( '.' );
+                    string serverVerString = File.ReadAllText( fullPath );
+                    string[] serverVerParts = serverVerString.Split( '.' );
                     // The temporary file is deleted right after reading, before parsing, so it is
                     // removed even when it holds too few parts.
                     File.Delete( fullPath );
@@ -135,18 +135,18 @@ namespace LanleNix
                     // The file must hold at least four dot-separated numbers; extra parts are
                     // ignored. Int32.Parse throws on a non-numeric part, and that exception is
                     // swallowed in CheckForUpdateCallback.
-                    if (sArray.Length >= 4) {
-                        bool bUpgradeAvailabe = procVer.Major < Int32.Parse( sArray[0] );
-                        if (!bUpgradeAvailabe && (procVer.Major == Int32.Parse( sArray[0] ))) {
-                            bUpgradeAvailabe = procVer.Minor < Int32.Parse( sArray[1] );
-                            if (!bUpgradeAvailabe && (procVer.Minor == Int32.Parse( sArray[1] ))) {
-                                bUpgradeAvailabe = procVer.Build < Int32.Parse( sArray[2] );
-                                if (!bUpgradeAvailabe && (procVer.Build == Int32.Parse( sArray[2] )))
-                                    bUpgradeAvailabe = procVer.Revision < Int32.Parse( sArray[3] );
+                    if (serverVerParts.Length >= 4) {
+                        bool bUpgradeAvailable = procVer.Major < Int32.Parse( serverVerParts[0] );
+                        if (!bUpgradeAvailable && (procVer.Major == Int32.Parse( serverVerParts[0] ))) {
+                            bUpgradeAvailable = procVer.Minor < Int32.Parse( serverVerParts[1] );
+                            if (!bUpgradeAvailable && (procVer.Minor == Int32.Parse( serverVerParts[1] ))) {
+                                bUpgradeAvailable = procVer.Build < Int32.Parse( serverVerParts[2] );
+                                if (!bUpgradeAvailable && (procVer.Build == Int32.Parse( serverVerParts[2] )))
+                                    bUpgradeAvailable = procVer.Revision < Int32.Parse( serverVerParts[3] );
                             }
                         }
 
-                        if (bUpgradeAvailabe)
+                        if (bUpgradeAvailable)
                             new UpdatePrompt();
                     }
                 }
