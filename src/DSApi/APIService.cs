@@ -230,7 +230,7 @@ namespace LanleNix.DSApi {
         
         private int routingOrderField;
         
-        private bool routingOrderSpecifiedField;
+        private bool routingOrderFieldSpecified;
         
         /// <remarks/>
         public string ID {
@@ -286,10 +286,10 @@ namespace LanleNix.DSApi {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RoutingOrderSpecified {
             get {
-                return this.routingOrderSpecifiedField;
+                return this.routingOrderFieldSpecified;
             }
             set {
-                this.routingOrderSpecifiedField = value;
+                this.routingOrderFieldSpecified = value;
             }
         }
     }
