@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LanleNix.Tests
 {
-    // Jobs 1, 2, 5, 13 and 14: the add-in's start, its update check, sign-out, feedback and about.
+    // The add-in's start, its update check, sign-out, feedback and about.
     public class AddinTests
     {
         [Fact]

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace LanleNix.Tests
 {
-    // Job 15: the registry value env picks the endpoints.
+    // The registry value env picks the endpoints.
     public class EnvironmentTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LanleNix.Tests
 {
-    // Jobs 3 and 4: sign in, and create an account that signs in once activated.
+    // Sign in, and create an account that signs in once activated.
     public class SignInTests
     {
         private static string[] Saved()

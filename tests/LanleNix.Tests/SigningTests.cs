@@ -9,7 +9,7 @@ using Envelope = SigningService.Envelope;
 
 namespace LanleNix.Tests
 {
-    // Jobs 6 to 11: sign a message's attachments, finish or end the signing, and the browser windows.
+    // Sign a message's attachments, finish or end the signing, and the browser windows.
     public class SigningTests
     {
         private static string Address(WebPageDlg window)
